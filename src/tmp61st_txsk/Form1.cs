@@ -1,0 +1,625 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+
+namespace dataSplit
+{
+    public partial class Form1 : Form
+    {
+        private bool FirstRead = true;
+        private bool readButton;
+        private bool error;
+        private List<CheckItem> checkItems = new List<CheckItem>();
+        private List<ComboBox> cmbBoxs = new List<ComboBox>();
+
+        private FolderBrowserDialog fbd = new FolderBrowserDialog();
+        private OpenFileDialog ofd = new OpenFileDialog();
+
+        private int Nubber;
+        public Form1()
+        {
+            InitializeComponent();
+
+            this.MaximumSize = this.Size;
+            this.MinimumSize = this.Size;
+
+            goButtonColor();
+            sansyouButtonColor();
+            readButtonColor();
+
+            lbInPutPash.Font = new Font("Arial", 14, FontStyle.Bold);
+            lbOutPutPush.Font = new Font("Arial", 14, FontStyle.Bold);
+            btnReadFile.Font = new Font("Arial", 14, FontStyle.Bold);
+        }
+
+        private void btnImputPash_Click(object sender, EventArgs e)
+        {
+            txtInputPash.Text = fileSelect();
+            readButton = false;
+        }
+
+        private void btnReadFile_Click(object sender, EventArgs e)
+        {
+            if (!FirstRead)
+            {
+                foreach(CheckItem a in checkItems)
+                {
+                    this.Controls.Remove(a);
+                }
+                checkItems.Clear();
+            }
+
+            string[] readData = readFile();
+            if (readData[0] == "error")
+            {
+                return;
+            }
+
+            readButton = true;
+
+            string Data = readData[0];
+            string[] Value = Data.Split(',', '\t');
+
+            for (int i = 0; i < Value.Length; i++)
+            {
+                Nubber = i;
+                CheckItem check = new CheckItem(Value[i],this);
+                check.Location = new Point( 20, 125 + i * 30);
+                checkItems.Add(check);
+
+                this.Controls.Add(checkItems[checkItems.Count - 1]);
+                check.BringToFront();
+            }
+
+            string fileName = Path.GetFileName(txtInputPash.Text);
+
+            txtInputPash.Text.Replace(fileName, "");
+
+            FirstRead = false;
+        }
+        private void btnOutputPash_Click(object sender, EventArgs e)
+        {
+            txtOutputPash.Text = windowSelect();
+        }
+
+        private void btnGo_MouseDown(object sender, MouseEventArgs e)
+        {
+            error = false;
+
+            if (!formValidation())
+            {
+                error = true;
+                return;
+            }
+            btnGo.Text = "処理中";
+
+        }
+        private void btnGo_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            if(e.KeyCode == Keys.Return)
+            {
+                error = false;
+
+                if (!formValidation())
+                {
+                    error = true;
+                    return;
+                }
+                btnGo.Text = "処理中";
+            }
+        }
+
+        private void btnGo_Click(object sender, EventArgs e)
+        {
+            if (error)
+            {
+                return;
+            }
+            Cursor = Cursors.WaitCursor;
+
+            List<int> fileIndex = new List<int>();//ファイル分割インデックス
+
+            List<int> outIndex = new List<int>();
+
+            //強弱をつけるため、分割するとしないで分ける
+            for (int i = 0; i < checkItems.Count; i++)
+            {
+                if (checkItems[i].GetRbOutCutFile())
+                {
+                    fileIndex.Add(i);
+                    outIndex.Add(i);
+
+                }
+                else if (!checkItems[i].GetRbOutCutFile())
+                {
+                    outIndex.Add(-1);
+
+                }
+            }
+            //インデックスを消去ボタンで使うインデックスで変換する
+            List<int> removeInde = new List<int>();
+            for (int i = 0; i < checkItems.Count(); i++)  
+            {
+                if (checkItems[i].GetRbOutCutFile()) removeInde.Add(i);
+                else removeInde.Add(-1);
+            }
+            //ここまで
+
+
+            string[] readData = readFile();
+
+            //ヘッダー部分
+            string[] header = readData[0].Split(',', '\t');
+            //ここまで
+
+            //ファイル分割
+            for (int i = 0; i < fileIndex.Count; i++)
+            {
+                for (int j = 1; j < readData.Length; j++)//ヘッダー部分を除いているので1
+                {
+
+                    string s = readData[j];
+
+                    string[] value = s.Split(',', '\t');
+
+                    string fileName = "";
+
+                    if (checkItems[fileIndex[i]].GetRbOutCutFile()) fileName += header[fileIndex[i]] +  "-" + value[fileIndex[i]];
+
+                    string[] data = readData[j].Split(',', '\t');
+
+                    if (!checkMach())
+                    {
+                        try
+                        {
+                            if (fileIndex.Count == 1)
+                            {
+                                string writeData = "";
+                                StreamWriter sw = new StreamWriter(txtOutputPash.Text + "\\" + fileName + ".dat", true);
+
+                                for (int x = 0; x < data.Length; x++)
+                                {
+                                    if(x == outIndex[x] && x !=data.Length - 1)
+                                    {
+                                        x++;
+                                    }
+                                    else if(outIndex[x] == x)
+                                    {
+                                        break;
+                                    }
+                                    writeData += data[x] + " ";
+                                }
+                                
+                                sw.Write(sort(writeData));
+                                sw.WriteLine();
+                                sw.Close();
+                            }
+                            else
+                            {
+                                fileName = "";
+
+                                fileName += header[fileIndex[i]] +  "-" + value[fileIndex[i]];// ファイル名
+
+                                bool fileNameHenkou = true;
+                                for(int x = 1;x < fileIndex.Count;x++)
+                                {
+
+                                    fileNameHenkou = true;
+                                    if (i == 0) fileName += "_" + header[fileIndex[x]] + "-" + value[fileIndex[x]];//ファイル名
+                                    else
+                                    {
+                                        fileNameHenkou = false; break;
+                                    }
+
+                                   
+                                    
+                                }
+
+                                if(!fileNameHenkou)
+                                {
+                                    break;
+                                }
+                                StreamWriter sw = new StreamWriter(txtOutputPash.Text + "\\" + fileName + ".dat", true);
+
+                                string writeData = "";
+                                for(int x = 0; x < outIndex.Count;x++)
+                                {
+                                    if(outIndex[x] ==-1)
+                                    writeData += data[x] + " ";
+                                }
+
+                                sw.Write(sort(writeData));
+                                sw.WriteLine();
+                                sw.Close();
+                            }
+                        }
+                        catch (IOException)
+                        {
+                            Console.WriteLine("例外発生！！");
+                        }
+                    }
+                    else
+                    {
+                        try
+                        {
+                            if (i == 0)
+                            {
+
+
+                                string writeFileName = "";
+                                writeFileName += header[fileIndex[i]] + "-" + value[fileIndex[i]];// ファイル名
+                                for (int x = 1; x < fileIndex.Count; x++)
+                                {
+                                    if (i == 0)
+                                        writeFileName += "_" + header[fileIndex[x]] + "-" + value[fileIndex[x]];//ファイル名
+                                    else
+                                        break;
+                                }
+
+                                string condition = "";
+
+                                for (int x = 0; x < checkItems.Count; x++)
+                                {
+                                    string[] cData = checkItems[x].GetTbText().Split(',', '\t');
+
+                                    if (checkItems[x].GetRbMatch())
+                                    {
+                                        condition += "_" + checkItems[x].GetLbText() + "-" + cData[0];
+                                        if (cData.Length > 1)
+                                        {
+                                            for (int y = 1; y < cData.Length; y++)
+                                            {
+                                                condition += "-" + cData[y];
+                                            }
+                                        }
+                                    }
+                                }
+
+                                writeFileName += condition;
+
+                                
+                                for (int x = 0; x < data.Length; x++)
+                                {
+                                    int count = 0;
+
+
+                                    string[] valueInCondition = data[x].Split('\t', ',');
+                                    List<int> machs = new List<int>();
+                                    for (int y = 0; y < checkItems.Count; y++) if(checkItems[y].GetRbMatch())machs.Add(y);
+                                    
+
+                                    for(int y = 0; y < machs.Count; y++)
+                                    {
+                                        string[] headerInCoditions = checkItems[machs[y]].GetTbText().Split(',', '\t');
+
+                                        foreach (string headerInCondition in headerInCoditions)
+                                        {
+                                            if (headerInCondition == data[machs[y]].ToString())
+                                            {
+                                                count++;
+                                            }
+                                        }
+                                    }
+                                    if (count == machs.Count)
+                                    {
+                                        string writeData = "";
+
+                                        for(int y = 0; y < data.Length; y++)
+                                        {
+                                            bool havingIndex = true;
+
+                                            for(int z=0; z < machs.Count();z++)
+                                            {
+                                                if(machs[z] == y)
+                                                {
+                                                    havingIndex = false;
+                                                    break;
+                                                }
+                                                
+                                            }
+                                            if (removeInde[y] == y) havingIndex = false;
+
+                                            if (havingIndex) writeData += data[y] + " ";
+                                        }
+
+                                        StreamWriter sw = new StreamWriter(txtOutputPash.Text + "\\" + writeFileName + ".dat", true);
+                                        sw.Write(sort(writeData));
+                                        sw.WriteLine();
+                                        sw.Close();
+                                        break;
+                                    }
+                                }
+
+                            }
+                            else
+                                break;
+                        }
+                        catch (IOException)
+                        {
+                            Console.WriteLine("例外発生！！");
+                        }
+                    }
+                }
+            }
+
+            Cursor = Cursors.Default;
+            btnGo.Text = "GO!";
+            DialogResult result = MessageBox.Show("出力フォルダを開きますか？",
+            "処理が完了しました",
+            MessageBoxButtons.YesNo,
+            MessageBoxIcon.Question);
+
+            if(result == DialogResult.Yes)
+            {
+                System.Diagnostics.Process.Start(txtOutputPash.Text);
+            }
+        }
+
+        private string windowSelect()
+        {
+            fbd.Description = "フォルダを指定してください。";
+            fbd.ShowNewFolderButton = true;
+
+            if (fbd.ShowDialog(this) == DialogResult.OK)
+            {
+                return fbd.SelectedPath;
+            }
+            else
+                return "パスを指定してください";
+        }
+
+        private string fileSelect()
+        {
+            ofd.Title = "開くファイルを選択してください";
+            ofd.RestoreDirectory = true;
+
+            if (ofd.ShowDialog() == DialogResult.OK)
+            {
+                return ofd.FileName;
+            }
+            return "パスを指定してください";
+        }
+
+        private bool formValidation()
+        {
+            if (txtInputPash.Text == "" || txtInputPash.Text == "パスを指定してください")
+            {
+                MessageBox.Show("入力フォルダが指定されていません","エラー",MessageBoxButtons.OK,MessageBoxIcon.Error);
+                return false;
+            }
+
+            if (txtOutputPash.Text == "" || txtOutputPash.Text == "パスを指定してください")
+            {
+                MessageBox.Show("出力フォルダが指定されていません","エラー",MessageBoxButtons.OK,MessageBoxIcon.Error);
+                return false;
+            }
+
+            if (!Directory.Exists(txtOutputPash.Text))
+            {
+                MessageBox.Show("指定された出力フォルダは存在しません", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+
+            if (!readButton)
+            {
+                MessageBox.Show("参照をクリックしてください", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+
+            bool check = false;
+
+            for (int i = 0; i < checkItems.Count; i++)
+            {
+                if (checkItems[i].GetRbOutCutFile())
+                {
+                    check = true;
+                    break;
+                }
+            }
+
+            if (!check)
+            {
+                MessageBox.Show("最低一つはファイルに分割を選択してください", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+
+            //最低一つはファイルに出力することを選んでください　エラーメッセージ
+            check = false;
+            for (int i = 0; i < checkItems.Count; i++)
+            {
+                if (checkItems[i].GetRbOutOfFile())
+                {
+                    check = true;
+                    break;
+                }
+            }
+
+            if (!check)
+            {
+                MessageBox.Show("最低一つはファイルに出力を選択してください", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+
+            //条件のformValidation
+            for (int i = 0; i < checkItems.Count; i++)
+            {
+                if (checkItems[i].GetRbMatch())//条件必須項目に
+                {
+                    string c = checkItems[i].GetTbText();
+                    if (c.Length == 0)
+                    {
+                        MessageBox.Show("条件欄が未入力です。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return false;
+                    }
+                }
+            } 
+
+            for (int i = 0; i < checkItems.Count; i++)
+            {
+                if (checkItems[i].GetRbOutOfFile()
+                    && checkItems[i].GetCmbText() == "-")
+                {
+                    MessageBox.Show("選択された項目の中に-が含まれています", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
+                }
+            }
+
+            //選択された項目の重複確認
+            List<string> value = new List<string>();
+
+            foreach(CheckItem item in checkItems)
+            {
+                if (item.GetCmbText() != "-")
+                {
+                    value.Add(item.GetCmbText());
+                }
+            }
+
+            string[] disColor = value.Distinct().ToArray();
+
+            if (value.Count != disColor.Length)
+            {
+                MessageBox.Show("選択された値に重複が存在します。\n重複を解決してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            return true;
+        }
+        private string[] readFile()
+        {
+            List<string> readData = new List<string>();//txtファイルを1行ごと配列に入れる
+
+            string[] error = new string[1];
+
+            error[0] = "error";
+            try
+            {
+                StreamReader sr = new StreamReader(txtInputPash.Text, Encoding.Default);
+
+                while (sr.EndOfStream == false)
+                {
+                    readData.Add(sr.ReadLine());
+                }
+
+                sr.Close();
+            }
+            catch (FileNotFoundException)
+            {
+
+                MessageBox.Show("指定されたファイルが見つかりませんでした。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return error;
+            }
+            catch (ArgumentException)
+            {
+                MessageBox.Show("ファイル名を指定してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return error;
+            }
+            catch(IOException)
+            {
+                MessageBox.Show("指定されたファイルはどこかで開かれているようです。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return error;
+            }
+
+            return readData.ToArray();
+        }
+
+        private bool checkMach()
+        {
+            for(int i = 0; i < checkItems.Count(); i++)
+            if (checkItems[i].GetRbMatch())return true;
+
+            return false;
+        }
+        private void goButtonColor()
+        {
+            Bitmap bitmap = new Bitmap(btnGo.Width, btnGo.Height);
+
+            Graphics graphics = Graphics.FromImage(bitmap);
+
+            LinearGradientBrush brush = new LinearGradientBrush(graphics.VisibleClipBounds, Color.FromArgb(83, 200, 69), Color.FromArgb(43, 130, 50), LinearGradientMode.Vertical);
+
+            graphics.FillRectangle(brush, graphics.VisibleClipBounds);
+
+            brush.Dispose();
+            graphics.Dispose();
+
+            btnGo.Image = bitmap;
+        }
+
+        private void sansyouButtonColor()
+        {
+            Bitmap bitmap = new Bitmap(btnImputPash.Width, btnImputPash.Height);
+
+            Graphics graphics = Graphics.FromImage(bitmap);
+
+            LinearGradientBrush brush = new LinearGradientBrush(graphics.VisibleClipBounds, Color.FromArgb(40, 90, 190), Color.FromArgb(0, 50, 170), LinearGradientMode.Vertical);
+
+            graphics.FillRectangle(brush, graphics.VisibleClipBounds);
+
+            brush.Dispose();
+            graphics.Dispose();
+
+            btnImputPash.Image = bitmap;
+            btnOutputPash.Image = bitmap;
+        }
+        private void readButtonColor()
+        {
+            Bitmap bitmap = new Bitmap(btnReadFile.Width, btnReadFile.Height);
+
+            Graphics graphics = Graphics.FromImage(bitmap);
+
+            LinearGradientBrush brush = new LinearGradientBrush(graphics.VisibleClipBounds, Color.FromArgb(255, 165, 0), Color.FromArgb(200, 165, 0), LinearGradientMode.Vertical);
+
+            graphics.FillRectangle(brush, graphics.VisibleClipBounds);
+
+            brush.Dispose();
+            graphics.Dispose();
+
+            btnReadFile.Image = bitmap;
+        }
+
+        public int getNumber()
+        {
+            return Nubber;
+        }
+
+        private string sort(string writeData)
+        {
+            string[] writeDatas = writeData.Split(' ');
+            List<int> sortNamber= new List<int>();
+
+            for(int i = 0; i < checkItems.Count; i++)
+            {
+                if(checkItems[i].GetRbOutOfFile())
+                {
+                    sortNamber.Add(Convert.ToInt16(checkItems[i].GetCmbText()));
+                }
+            }
+
+            List<int> hikaku = new List<int>(sortNamber);
+
+            string result = "";
+
+            sortNamber.Sort();
+
+            for(int i = 0; i < sortNamber.Count; i++)
+            {
+                for(int j = 0; j < sortNamber.Count; j++)
+                {
+                    if (sortNamber[i] == hikaku[j])
+                    {
+                        result += writeDatas[j] + "\t";
+                        break;
+                    }
+                }
+            }
+
+            return result;
+        }
+    }
+}
