@@ -181,7 +181,7 @@ namespace dataSplit
                             if (fileIndex.Count == 1)
                             {
                                 string writeData = "";
-                                StreamWriter sw = new StreamWriter(txtOutputPash.Text + "\\" + fileName + ".dat", true);
+                                StreamWriter sw = new StreamWriter(Path.Combine(txtOutputPash.Text, fileName + ".dat"), true);
 
                                 for (int x = 0; x < data.Length; x++)
                                 {
@@ -225,7 +225,7 @@ namespace dataSplit
                                 {
                                     break;
                                 }
-                                StreamWriter sw = new StreamWriter(txtOutputPash.Text + "\\" + fileName + ".dat", true);
+                                StreamWriter sw = new StreamWriter(Path.Combine(txtOutputPash.Text, fileName + ".dat"), true);
 
                                 string writeData = "";
                                 for(int x = 0; x < outIndex.Count;x++)
@@ -328,7 +328,7 @@ namespace dataSplit
                                             if (havingIndex) writeData += data[y] + " ";
                                         }
 
-                                        StreamWriter sw = new StreamWriter(txtOutputPash.Text + "\\" + writeFileName + ".dat", true);
+                                        StreamWriter sw = new StreamWriter(Path.Combine(txtOutputPash.Text, writeFileName + ".dat"), true);
                                         sw.Write(sort(writeData));
                                         sw.WriteLine();
                                         sw.Close();
