@@ -357,7 +357,10 @@ namespace dataSplit
 
             if(result == DialogResult.Yes)
             {
-                System.Diagnostics.Process.Start(txtOutputPash.Text);
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    System.Diagnostics.Process.Start("xdg-open", "\"" + txtOutputPash.Text + "\"");
+                else
+                    System.Diagnostics.Process.Start(txtOutputPash.Text);
             }
         }
 
