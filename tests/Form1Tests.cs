@@ -70,7 +70,7 @@ namespace dataSplit
                 Ui.Mark(rows[1], "分割");
                 Assert.False(match.Enabled);
 
-                rows = Ui.Read(form, Ui.Write(dir, "b.csv", "Id,Value\n"), dir);
+                Ui.Read(form, Ui.Write(dir, "b.csv", "Id,Value\n"), dir);
                 Assert.Equal(new[] { "Id", "Value" }, form.Controls.OfType<CheckItem>().Select(r => r.GetLbText()).OrderBy(t => t));
 
                 Assert.Equal(new[] { "指定されたファイルが見つかりませんでした。" },
