@@ -15,8 +15,10 @@ namespace dataSplit
     // ../shared/JOBS.md の各ジョブ。Form1 を操作するのはユーザーと同じ順番
     public class JobTests
     {
-        public const string Data = "Name,City,Age,Score\nAlice,Tokyo,30,80\nBob,Osaka,25,90\nCarol,Tokyo,35,70\n";
+        public const string Data = "Name,City,Age,Score\nAlice,Tokyo,30,80\nBob,New York,25,90\nCarol Ann,Tokyo,35,70\n";
+        public const string Dates = "Day,Sales,Shop\n2026/12/01,5,A\n";
         public const string Done = "出力フォルダを開きますか？";
+        public const string WriteError = "出力ファイルに書き込めませんでした。";
 
         [Fact]
         public void Start_OpensTheMainWindow()
@@ -72,6 +74,8 @@ namespace dataSplit
 
                 Ui.Read(form, Ui.Write(dir, "b.csv", "Id,Value\n"), dir);
                 Assert.Equal(new[] { "Id", "Value" }, form.Controls.OfType<CheckItem>().Select(r => r.GetLbText()).OrderBy(t => t));
+                Ui.Read(form, Ui.Write(dir, "c.csv", ""), dir);
+                Assert.Empty(form.Controls.OfType<CheckItem>());
 
                 Assert.Equal(new[] { "指定されたファイルが見つかりませんでした。" },
                     Ui.Answer(form, Ui.Press(DialogResult.OK), () => Ui.Read(form, Path.Combine(dir, "none.csv"), dir)));
@@ -96,22 +100,24 @@ namespace dataSplit
         [Fact]
         public void SplitByOneColumn_WritesOneFilePerValueInsideTheOutputFolder()
         {
-            Assert.Equal("Name-Alice.dat=Tokyo\t80\t30\t/|Name-Bob.dat=Osaka\t90\t25\t/|Name-Carol.dat=Tokyo\t70\t35\t/",
+            Assert.Equal("Name-Alice.dat=Tokyo\t80\t30\t/|Name-Bob.dat=New York\t90\t25\t/|Name-Carol Ann.dat=Tokyo\t70\t35\t/",
                 Ui.Split(Data, "分割", "1", "3", "2"));
+            Assert.Equal(new[] { WriteError }, Ui.Messages(Dates, "分割", "1", "2"));
         }
 
         [Fact]
         public void SplitBySeveralColumns_WritesOneFilePerCombination()
         {
-            string tabs = "Name\tCity\tAge\tScore\nAlice\tTokyo\t30\t80\nBob\tOsaka\t25\t90\nDave\tTokyo\t30\t60\n";
-            Assert.Equal("City-Osaka_Age-25.dat=90\tBob\t/|City-Tokyo_Age-30.dat=80\tAlice\t/60\tDave\t/",
+            string tabs = "Name\tCity\tAge\tScore\nAlice\tTokyo\t30\t80\nBob\tOsaka\t25\t90\nDave Lee\tTokyo\t30\t60\n";
+            Assert.Equal("City-Osaka_Age-25.dat=90\tBob\t/|City-Tokyo_Age-30.dat=80\tAlice\t/60\tDave Lee\t/",
                 Ui.Split(tabs, "2", "分割", "分割", "1"));
         }
 
         [Fact]
         public void SplitWithConditions_WritesOnlyTheRowsHoldingAListedValue()
         {
-            Assert.Equal("City-Tokyo_Age-30-35.dat=Alice\t80\t/Carol\t70\t/", Ui.Split(Data, "1", "分割", "条件:30,35", "2"));
+            Assert.Equal("City-Tokyo_Age-30-35.dat=Alice\t80\t/Carol Ann\t70\t/", Ui.Split(Data, "1", "分割", "条件:30,35", "2"));
+            Assert.Equal(new[] { WriteError }, Ui.Messages(Dates, "分割", "1", "条件:A"));
         }
 
         [Theory]
@@ -120,6 +126,9 @@ namespace dataSplit
         [InlineData("分割 1 2 3", "フォルダなし", "指定された出力フォルダは存在しません")]
         [InlineData("分割 1 2 3", "未読み込み", "参照をクリックしてください")]
         [InlineData("1 2 3 4", "", "最低一つはファイルに分割を選択してください")]
+        [InlineData("1 2 3 4", "スペースキー", "最低一つはファイルに分割を選択してください")]
+        [InlineData("分割 1 2 3", "ファイルなし", "指定されたファイルが見つかりませんでした。")]
+        [InlineData("分割 1 2 3", "空ファイル", "")]
         [InlineData("分割 分割 条件:Tokyo 分割", "", "最低一つはファイルに出力を選択してください")]
         [InlineData("分割 1 2 条件:", "", "条件欄が未入力です。")]
         [InlineData("分割 1 2 -", "", "選択された項目の中に-が含まれています")]
@@ -133,8 +142,10 @@ namespace dataSplit
                 if (change == "出力なし") Ui.Get<TextBox>(form, "txtOutputPash").Text = "パスを指定してください";
                 if (change == "フォルダなし") Ui.Get<TextBox>(form, "txtOutputPash").Text = Path.Combine(output, "none");
                 if (change == "未読み込み") Ui.ChooseFile(form, Ui.Get<TextBox>(form, "txtInputPash").Text);
+                if (change == "ファイルなし") File.Delete(Ui.Get<TextBox>(form, "txtInputPash").Text);
+                if (change == "空ファイル") File.WriteAllText(Ui.Get<TextBox>(form, "txtInputPash").Text, "");
 
-                Assert.Equal(new[] { error }, Ui.Go(form, DialogResult.No));
+                Assert.Equal(error == "" ? new string[0] : new[] { error }, Ui.Go(form, DialogResult.No, change == "スペースキー"));
             }
             Assert.Empty(Directory.GetFiles(Path.GetDirectoryName(output), "*.dat", SearchOption.AllDirectories));
         }
@@ -173,7 +184,7 @@ namespace dataSplit
         [Fact]
         public void Sort_WritesTheColumnsInTheOrderOfTheirNumbersWhenTheSplitColumnIsLast()
         {
-            Assert.Equal("Score-70.dat=Tokyo\t35\tCarol\t/|Score-80.dat=Tokyo\t30\tAlice\t/|Score-90.dat=Osaka\t25\tBob\t/",
+            Assert.Equal("Score-70.dat=Tokyo\t35\tCarol Ann\t/|Score-80.dat=Tokyo\t30\tAlice\t/|Score-90.dat=New York\t25\tBob\t/",
                 Ui.Split(JobTests.Data, "3", "1", "2", "分割"));
         }
 
@@ -229,6 +240,15 @@ namespace dataSplit
                 .Select(f => Path.GetFileName(f) + "=" + File.ReadAllText(f).Replace(Environment.NewLine, "/")));
         }
 
+        public static List<string> Messages(string data, params string[] marks)
+        {
+            string output;
+            using (Form1 form = Ready(data, out output, marks))
+            {
+                return Go(form, DialogResult.No);
+            }
+        }
+
         public static List<CheckItem> Read(Form1 form, string input, string output)
         {
             Get<TextBox>(form, "txtInputPash").Text = input;
@@ -278,11 +298,13 @@ namespace dataSplit
             }, () => Call(form, "btnImputPash_Click"));
         }
 
-        public static List<string> Go(Form1 form, DialogResult answer)
+        // GO をマウスで、または space のときスペースキーで押す
+        public static List<string> Go(Form1 form, DialogResult answer, bool space = false)
         {
             return Answer(form, Press(answer), () =>
             {
-                Call(form, "btnGo_MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                if (space) Call(form, "btnGo_PreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Space));
+                else Call(form, "btnGo_MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 Call(form, "btnGo_Click");
             });
         }

@@ -56,7 +56,7 @@ namespace dataSplit
             }
 
             string[] readData = readFile();
-            if (readData[0] == "error")
+            if (readData.Length == 0 || readData[0] == "error")
             {
                 return;
             }
@@ -102,7 +102,7 @@ namespace dataSplit
         }
         private void btnGo_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            if(e.KeyCode == Keys.Return)
+            if(e.KeyCode == Keys.Return || e.KeyCode == Keys.Space)
             {
                 error = false;
 
@@ -122,6 +122,7 @@ namespace dataSplit
                 return;
             }
             Cursor = Cursors.WaitCursor;
+            bool writeError = false;
 
             List<int> fileIndex = new List<int>();//ファイル分割インデックス
 
@@ -153,6 +154,12 @@ namespace dataSplit
 
 
             string[] readData = readFile();
+            if (readData.Length == 0 || readData[0] == "error")
+            {
+                Cursor = Cursors.Default;
+                btnGo.Text = "GO!";
+                return;
+            }
 
             //ヘッダー部分
             string[] header = readData[0].Split(',', '\t');
@@ -193,7 +200,7 @@ namespace dataSplit
                                     {
                                         break;
                                     }
-                                    writeData += data[x] + " ";
+                                    writeData += data[x] + "\t";
                                 }
                                 
                                 sw.Write(sort(writeData));
@@ -231,7 +238,7 @@ namespace dataSplit
                                 for(int x = 0; x < outIndex.Count;x++)
                                 {
                                     if(outIndex[x] ==-1)
-                                    writeData += data[x] + " ";
+                                    writeData += data[x] + "\t";
                                 }
 
                                 sw.Write(sort(writeData));
@@ -239,9 +246,10 @@ namespace dataSplit
                                 sw.Close();
                             }
                         }
-                        catch (IOException)
+                        catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
                         {
                             Console.WriteLine("例外発生！！");
+                            writeError = true;
                         }
                     }
                     else
@@ -325,7 +333,7 @@ namespace dataSplit
                                             }
                                             if (removeInde[y] == y) havingIndex = false;
 
-                                            if (havingIndex) writeData += data[y] + " ";
+                                            if (havingIndex) writeData += data[y] + "\t";
                                         }
 
                                         StreamWriter sw = new StreamWriter(Path.Combine(txtOutputPash.Text, writeFileName + ".dat"), true);
@@ -340,9 +348,10 @@ namespace dataSplit
                             else
                                 break;
                         }
-                        catch (IOException)
+                        catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
                         {
                             Console.WriteLine("例外発生！！");
+                            writeError = true;
                         }
                     }
                 }
@@ -350,6 +359,11 @@ namespace dataSplit
 
             Cursor = Cursors.Default;
             btnGo.Text = "GO!";
+            if (writeError)
+            {
+                MessageBox.Show("出力ファイルに書き込めませんでした。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             DialogResult result = MessageBox.Show("出力フォルダを開きますか？",
             "処理が完了しました",
             MessageBoxButtons.YesNo,
@@ -593,7 +607,7 @@ namespace dataSplit
 
         private string sort(string writeData)
         {
-            string[] writeDatas = writeData.Split(' ');
+            string[] writeDatas = writeData.Split('\t');
             List<int> sortNamber= new List<int>();
 
             for(int i = 0; i < checkItems.Count; i++)
