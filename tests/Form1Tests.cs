@@ -102,7 +102,7 @@ namespace dataSplit
         {
             Assert.Equal("Name-Alice.dat=Tokyo\t80\t30\t/|Name-Bob.dat=New York\t90\t25\t/|Name-Carol Ann.dat=Tokyo\t70\t35\t/",
                 Ui.Split(Data, "分割", "1", "3", "2"));
-            Assert.Equal(new[] { WriteError }, Ui.Messages(Dates, "分割", "1", "2"));
+            Assert.Equal(new[] { WriteError }, Ui.Messages(Dates, out _, "分割", "1", "2"));
         }
 
         [Fact]
@@ -117,7 +117,7 @@ namespace dataSplit
         public void SplitWithConditions_WritesOnlyTheRowsHoldingAListedValue()
         {
             Assert.Equal("City-Tokyo_Age-30-35.dat=Alice\t80\t/Carol Ann\t70\t/", Ui.Split(Data, "1", "分割", "条件:30,35", "2"));
-            Assert.Equal(new[] { WriteError }, Ui.Messages(Dates, "分割", "1", "条件:A"));
+            Assert.Equal(new[] { WriteError }, Ui.Messages(Dates, out _, "分割", "1", "条件:A"));
         }
 
         [Theory]
@@ -232,17 +232,14 @@ namespace dataSplit
         public static string Split(string data, params string[] marks)
         {
             string output;
-            using (Form1 form = Ready(data, out output, marks))
-            {
-                Assert.Equal(new[] { JobTests.Done }, Go(form, DialogResult.No));
-            }
+            Assert.Equal(new[] { JobTests.Done }, Messages(data, out output, marks));
             return string.Join("|", Directory.GetFiles(output).OrderBy(f => f, StringComparer.Ordinal)
                 .Select(f => Path.GetFileName(f) + "=" + File.ReadAllText(f).Replace(Environment.NewLine, "/")));
         }
 
-        public static List<string> Messages(string data, params string[] marks)
+        // data を marks のとおりに GO し、開いたダイアログの文言を返す
+        public static List<string> Messages(string data, out string output, params string[] marks)
         {
-            string output;
             using (Form1 form = Ready(data, out output, marks))
             {
                 return Go(form, DialogResult.No);
