@@ -28,71 +28,71 @@ namespace dataSplit
         /// </summary>
         private void InitializeComponent()
         {
-            this.txtInputPash = new System.Windows.Forms.TextBox();
-            this.txtOutputPash = new System.Windows.Forms.TextBox();
-            this.lbInPutPash = new System.Windows.Forms.Label();
-            this.lbOutPutPush = new System.Windows.Forms.Label();
-            this.btnOutputPash = new System.Windows.Forms.Button();
+            this.txtInputPath = new System.Windows.Forms.TextBox();
+            this.txtOutputPath = new System.Windows.Forms.TextBox();
+            this.lbInputPath = new System.Windows.Forms.Label();
+            this.lbOutputPath = new System.Windows.Forms.Label();
+            this.btnOutputPath = new System.Windows.Forms.Button();
             this.btnGo = new System.Windows.Forms.Button();
-            this.btnImputPash = new System.Windows.Forms.Button();
+            this.btnInputPath = new System.Windows.Forms.Button();
             this.btnReadFile = new System.Windows.Forms.Button();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.SuspendLayout();
             // 
-            // txtInputPash
+            // txtInputPath
             // 
-            this.txtInputPash.Font = new System.Drawing.Font("MS UI Gothic", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.txtInputPash.Location = new System.Drawing.Point(116, 30);
-            this.txtInputPash.Margin = new System.Windows.Forms.Padding(2);
-            this.txtInputPash.Name = "txtInputPash";
-            this.txtInputPash.Size = new System.Drawing.Size(469, 25);
-            this.txtInputPash.TabIndex = 0;
+            this.txtInputPath.Font = new System.Drawing.Font("MS UI Gothic", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.txtInputPath.Location = new System.Drawing.Point(116, 30);
+            this.txtInputPath.Margin = new System.Windows.Forms.Padding(2);
+            this.txtInputPath.Name = "txtInputPath";
+            this.txtInputPath.Size = new System.Drawing.Size(469, 25);
+            this.txtInputPath.TabIndex = 0;
             // 
-            // txtOutputPash
+            // txtOutputPath
             // 
-            this.txtOutputPash.Font = new System.Drawing.Font("MS UI Gothic", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.txtOutputPash.Location = new System.Drawing.Point(116, 483);
-            this.txtOutputPash.Margin = new System.Windows.Forms.Padding(2);
-            this.txtOutputPash.Name = "txtOutputPash";
-            this.txtOutputPash.Size = new System.Drawing.Size(469, 25);
-            this.txtOutputPash.TabIndex = 3;
+            this.txtOutputPath.Font = new System.Drawing.Font("MS UI Gothic", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.txtOutputPath.Location = new System.Drawing.Point(116, 483);
+            this.txtOutputPath.Margin = new System.Windows.Forms.Padding(2);
+            this.txtOutputPath.Name = "txtOutputPath";
+            this.txtOutputPath.Size = new System.Drawing.Size(469, 25);
+            this.txtOutputPath.TabIndex = 3;
             // 
-            // lbInPutPash
+            // lbInputPath
             // 
-            this.lbInPutPash.AutoSize = true;
-            this.lbInPutPash.Font = new System.Drawing.Font("MS UI Gothic", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.lbInPutPash.ForeColor = System.Drawing.Color.White;
-            this.lbInPutPash.Location = new System.Drawing.Point(9, 35);
-            this.lbInPutPash.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.lbInPutPash.Name = "lbInPutPash";
-            this.lbInPutPash.Size = new System.Drawing.Size(105, 20);
-            this.lbInPutPash.TabIndex = 4;
-            this.lbInPutPash.Text = "入力ファイル";
+            this.lbInputPath.AutoSize = true;
+            this.lbInputPath.Font = new System.Drawing.Font("MS UI Gothic", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.lbInputPath.ForeColor = System.Drawing.Color.White;
+            this.lbInputPath.Location = new System.Drawing.Point(9, 35);
+            this.lbInputPath.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
+            this.lbInputPath.Name = "lbInputPath";
+            this.lbInputPath.Size = new System.Drawing.Size(105, 20);
+            this.lbInputPath.TabIndex = 4;
+            this.lbInputPath.Text = "入力ファイル";
             // 
-            // lbOutPutPush
+            // lbOutputPath
             // 
-            this.lbOutPutPush.AutoSize = true;
-            this.lbOutPutPush.Font = new System.Drawing.Font("MS UI Gothic", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.lbOutPutPush.ForeColor = System.Drawing.Color.White;
-            this.lbOutPutPush.Location = new System.Drawing.Point(9, 488);
-            this.lbOutPutPush.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.lbOutPutPush.Name = "lbOutPutPush";
-            this.lbOutPutPush.Size = new System.Drawing.Size(106, 20);
-            this.lbOutPutPush.TabIndex = 8;
-            this.lbOutPutPush.Text = "出力フォルダ";
+            this.lbOutputPath.AutoSize = true;
+            this.lbOutputPath.Font = new System.Drawing.Font("MS UI Gothic", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.lbOutputPath.ForeColor = System.Drawing.Color.White;
+            this.lbOutputPath.Location = new System.Drawing.Point(9, 488);
+            this.lbOutputPath.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
+            this.lbOutputPath.Name = "lbOutputPath";
+            this.lbOutputPath.Size = new System.Drawing.Size(106, 20);
+            this.lbOutputPath.TabIndex = 8;
+            this.lbOutputPath.Text = "出力フォルダ";
             // 
-            // btnOutputPash
+            // btnOutputPath
             // 
-            this.btnOutputPash.Font = new System.Drawing.Font("MS UI Gothic", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.btnOutputPash.ForeColor = System.Drawing.Color.White;
-            this.btnOutputPash.Location = new System.Drawing.Point(589, 481);
-            this.btnOutputPash.Margin = new System.Windows.Forms.Padding(2);
-            this.btnOutputPash.Name = "btnOutputPash";
-            this.btnOutputPash.Size = new System.Drawing.Size(64, 34);
-            this.btnOutputPash.TabIndex = 10;
-            this.btnOutputPash.Text = "参照";
-            this.btnOutputPash.UseVisualStyleBackColor = true;
-            this.btnOutputPash.Click += new System.EventHandler(this.btnOutputPash_Click);
+            this.btnOutputPath.Font = new System.Drawing.Font("MS UI Gothic", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.btnOutputPath.ForeColor = System.Drawing.Color.White;
+            this.btnOutputPath.Location = new System.Drawing.Point(589, 481);
+            this.btnOutputPath.Margin = new System.Windows.Forms.Padding(2);
+            this.btnOutputPath.Name = "btnOutputPath";
+            this.btnOutputPath.Size = new System.Drawing.Size(64, 34);
+            this.btnOutputPath.TabIndex = 10;
+            this.btnOutputPath.Text = "参照";
+            this.btnOutputPath.UseVisualStyleBackColor = true;
+            this.btnOutputPath.Click += new System.EventHandler(this.btnOutputPath_Click);
             // 
             // btnGo
             // 
@@ -110,18 +110,18 @@ namespace dataSplit
             this.btnGo.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnGo_MouseDown);
             this.btnGo.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.btnGo_PreviewKeyDown);
             // 
-            // btnImputPash
+            // btnInputPath
             // 
-            this.btnImputPash.Font = new System.Drawing.Font("MS UI Gothic", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.btnImputPash.ForeColor = System.Drawing.Color.White;
-            this.btnImputPash.Location = new System.Drawing.Point(589, 28);
-            this.btnImputPash.Margin = new System.Windows.Forms.Padding(2);
-            this.btnImputPash.Name = "btnImputPash";
-            this.btnImputPash.Size = new System.Drawing.Size(64, 34);
-            this.btnImputPash.TabIndex = 12;
-            this.btnImputPash.Text = "参照";
-            this.btnImputPash.UseVisualStyleBackColor = true;
-            this.btnImputPash.Click += new System.EventHandler(this.btnImputPash_Click);
+            this.btnInputPath.Font = new System.Drawing.Font("MS UI Gothic", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.btnInputPath.ForeColor = System.Drawing.Color.White;
+            this.btnInputPath.Location = new System.Drawing.Point(589, 28);
+            this.btnInputPath.Margin = new System.Windows.Forms.Padding(2);
+            this.btnInputPath.Name = "btnInputPath";
+            this.btnInputPath.Size = new System.Drawing.Size(64, 34);
+            this.btnInputPath.TabIndex = 12;
+            this.btnInputPath.Text = "参照";
+            this.btnInputPath.UseVisualStyleBackColor = true;
+            this.btnInputPath.Click += new System.EventHandler(this.btnInputPath_Click);
             // 
             // btnReadFile
             // 
@@ -151,13 +151,13 @@ namespace dataSplit
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(80)))), ((int)(((byte)(0)))));
             this.ClientSize = new System.Drawing.Size(662, 602);
             this.Controls.Add(this.btnReadFile);
-            this.Controls.Add(this.btnImputPash);
+            this.Controls.Add(this.btnInputPath);
             this.Controls.Add(this.btnGo);
-            this.Controls.Add(this.btnOutputPash);
-            this.Controls.Add(this.lbOutPutPush);
-            this.Controls.Add(this.lbInPutPash);
-            this.Controls.Add(this.txtOutputPash);
-            this.Controls.Add(this.txtInputPash);
+            this.Controls.Add(this.btnOutputPath);
+            this.Controls.Add(this.lbOutputPath);
+            this.Controls.Add(this.lbInputPath);
+            this.Controls.Add(this.txtOutputPath);
+            this.Controls.Add(this.txtInputPath);
             this.Controls.Add(this.groupBox1);
             this.Margin = new System.Windows.Forms.Padding(2);
             this.Name = "Form1";
@@ -168,13 +168,13 @@ namespace dataSplit
         }
 
         #endregion
-        private System.Windows.Forms.TextBox txtInputPash;
-        private System.Windows.Forms.TextBox txtOutputPash;
-        private System.Windows.Forms.Label lbInPutPash;
-        private System.Windows.Forms.Label lbOutPutPush;
-        private System.Windows.Forms.Button btnOutputPash;
+        private System.Windows.Forms.TextBox txtInputPath;
+        private System.Windows.Forms.TextBox txtOutputPath;
+        private System.Windows.Forms.Label lbInputPath;
+        private System.Windows.Forms.Label lbOutputPath;
+        private System.Windows.Forms.Button btnOutputPath;
         private System.Windows.Forms.Button btnGo;
-        private System.Windows.Forms.Button btnImputPash;
+        private System.Windows.Forms.Button btnInputPath;
         private System.Windows.Forms.Button btnReadFile;
         private System.Windows.Forms.GroupBox groupBox1;
     }

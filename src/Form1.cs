@@ -33,14 +33,14 @@ namespace dataSplit
             sansyouButtonColor();
             readButtonColor();
 
-            lbInPutPash.Font = new Font("Arial", 14, FontStyle.Bold);
-            lbOutPutPush.Font = new Font("Arial", 14, FontStyle.Bold);
+            lbInputPath.Font = new Font("Arial", 14, FontStyle.Bold);
+            lbOutputPath.Font = new Font("Arial", 14, FontStyle.Bold);
             btnReadFile.Font = new Font("Arial", 14, FontStyle.Bold);
         }
 
-        private void btnImputPash_Click(object sender, EventArgs e)
+        private void btnInputPath_Click(object sender, EventArgs e)
         {
-            txtInputPash.Text = fileSelect();
+            txtInputPath.Text = fileSelect();
             readButton = false;
         }
 
@@ -77,15 +77,15 @@ namespace dataSplit
                 check.BringToFront();
             }
 
-            string fileName = Path.GetFileName(txtInputPash.Text);
+            string fileName = Path.GetFileName(txtInputPath.Text);
 
-            txtInputPash.Text.Replace(fileName, "");
+            txtInputPath.Text.Replace(fileName, "");
 
             FirstRead = false;
         }
-        private void btnOutputPash_Click(object sender, EventArgs e)
+        private void btnOutputPath_Click(object sender, EventArgs e)
         {
-            txtOutputPash.Text = windowSelect();
+            txtOutputPath.Text = windowSelect();
         }
 
         private void btnGo_MouseDown(object sender, MouseEventArgs e)
@@ -188,7 +188,7 @@ namespace dataSplit
                             if (fileIndex.Count == 1)
                             {
                                 string writeData = "";
-                                StreamWriter sw = new StreamWriter(Path.Combine(txtOutputPash.Text, fileName + ".dat"), true);
+                                StreamWriter sw = new StreamWriter(Path.Combine(txtOutputPath.Text, fileName + ".dat"), true);
 
                                 for (int x = 0; x < data.Length; x++)
                                 {
@@ -232,7 +232,7 @@ namespace dataSplit
                                 {
                                     break;
                                 }
-                                StreamWriter sw = new StreamWriter(Path.Combine(txtOutputPash.Text, fileName + ".dat"), true);
+                                StreamWriter sw = new StreamWriter(Path.Combine(txtOutputPath.Text, fileName + ".dat"), true);
 
                                 string writeData = "";
                                 for(int x = 0; x < outIndex.Count;x++)
@@ -336,7 +336,7 @@ namespace dataSplit
                                             if (havingIndex) writeData += data[y] + "\t";
                                         }
 
-                                        StreamWriter sw = new StreamWriter(Path.Combine(txtOutputPash.Text, writeFileName + ".dat"), true);
+                                        StreamWriter sw = new StreamWriter(Path.Combine(txtOutputPath.Text, writeFileName + ".dat"), true);
                                         sw.Write(sort(writeData));
                                         sw.WriteLine();
                                         sw.Close();
@@ -372,9 +372,9 @@ namespace dataSplit
             if(result == DialogResult.Yes)
             {
                 if (Environment.OSVersion.Platform == PlatformID.Unix)
-                    System.Diagnostics.Process.Start("xdg-open", "\"" + txtOutputPash.Text + "\"");
+                    System.Diagnostics.Process.Start("xdg-open", "\"" + txtOutputPath.Text + "\"");
                 else
-                    System.Diagnostics.Process.Start(txtOutputPash.Text);
+                    System.Diagnostics.Process.Start(txtOutputPath.Text);
             }
         }
 
@@ -405,19 +405,19 @@ namespace dataSplit
 
         private bool formValidation()
         {
-            if (txtInputPash.Text == "" || txtInputPash.Text == "パスを指定してください")
+            if (txtInputPath.Text == "" || txtInputPath.Text == "パスを指定してください")
             {
                 MessageBox.Show("入力フォルダが指定されていません","エラー",MessageBoxButtons.OK,MessageBoxIcon.Error);
                 return false;
             }
 
-            if (txtOutputPash.Text == "" || txtOutputPash.Text == "パスを指定してください")
+            if (txtOutputPath.Text == "" || txtOutputPath.Text == "パスを指定してください")
             {
                 MessageBox.Show("出力フォルダが指定されていません","エラー",MessageBoxButtons.OK,MessageBoxIcon.Error);
                 return false;
             }
 
-            if (!Directory.Exists(txtOutputPash.Text))
+            if (!Directory.Exists(txtOutputPath.Text))
             {
                 MessageBox.Show("指定された出力フォルダは存在しません", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -516,7 +516,7 @@ namespace dataSplit
             error[0] = "error";
             try
             {
-                StreamReader sr = new StreamReader(txtInputPash.Text, Encoding.Default);
+                StreamReader sr = new StreamReader(txtInputPath.Text, Encoding.Default);
 
                 while (sr.EndOfStream == false)
                 {
@@ -570,7 +570,7 @@ namespace dataSplit
 
         private void sansyouButtonColor()
         {
-            Bitmap bitmap = new Bitmap(btnImputPash.Width, btnImputPash.Height);
+            Bitmap bitmap = new Bitmap(btnInputPath.Width, btnInputPath.Height);
 
             Graphics graphics = Graphics.FromImage(bitmap);
 
@@ -581,8 +581,8 @@ namespace dataSplit
             brush.Dispose();
             graphics.Dispose();
 
-            btnImputPash.Image = bitmap;
-            btnOutputPash.Image = bitmap;
+            btnInputPath.Image = bitmap;
+            btnOutputPath.Image = bitmap;
         }
         private void readButtonColor()
         {

@@ -48,10 +48,10 @@ namespace dataSplit
             using (Form1 form = Ui.Start())
             {
                 Ui.ChooseFile(form, input);
-                Assert.Equal(input, Ui.Get<TextBox>(form, "txtInputPash").Text);
+                Assert.Equal(input, Ui.Get<TextBox>(form, "txtInputPath").Text);
 
-                Ui.Answer(form, box => Ui.Click(box, "Cancel"), () => Ui.Call(form, "btnImputPash_Click"));
-                Assert.Equal("パスを指定してください", Ui.Get<TextBox>(form, "txtInputPash").Text);
+                Ui.Answer(form, box => Ui.Click(box, "Cancel"), () => Ui.Call(form, "btnInputPath_Click"));
+                Assert.Equal("パスを指定してください", Ui.Get<TextBox>(form, "txtInputPath").Text);
             }
         }
 
@@ -92,8 +92,8 @@ namespace dataSplit
                     TreeView tree = Ui.Find<TreeView>(box, t => true);
                     tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "Personal");
                     Ui.Click(box, "OK");
-                }, () => Ui.Call(form, "btnOutputPash_Click"));
-                Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Ui.Get<TextBox>(form, "txtOutputPash").Text);
+                }, () => Ui.Call(form, "btnOutputPath_Click"));
+                Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Ui.Get<TextBox>(form, "txtOutputPath").Text);
             }
         }
 
@@ -138,12 +138,12 @@ namespace dataSplit
             string output;
             using (Form1 form = Ui.Ready(Data, out output, marks.Split(' ')))
             {
-                if (change == "入力なし") Ui.Get<TextBox>(form, "txtInputPash").Text = "";
-                if (change == "出力なし") Ui.Get<TextBox>(form, "txtOutputPash").Text = "パスを指定してください";
-                if (change == "フォルダなし") Ui.Get<TextBox>(form, "txtOutputPash").Text = Path.Combine(output, "none");
-                if (change == "未読み込み") Ui.ChooseFile(form, Ui.Get<TextBox>(form, "txtInputPash").Text);
-                if (change == "ファイルなし") File.Delete(Ui.Get<TextBox>(form, "txtInputPash").Text);
-                if (change == "空ファイル") File.WriteAllText(Ui.Get<TextBox>(form, "txtInputPash").Text, "");
+                if (change == "入力なし") Ui.Get<TextBox>(form, "txtInputPath").Text = "";
+                if (change == "出力なし") Ui.Get<TextBox>(form, "txtOutputPath").Text = "パスを指定してください";
+                if (change == "フォルダなし") Ui.Get<TextBox>(form, "txtOutputPath").Text = Path.Combine(output, "none");
+                if (change == "未読み込み") Ui.ChooseFile(form, Ui.Get<TextBox>(form, "txtInputPath").Text);
+                if (change == "ファイルなし") File.Delete(Ui.Get<TextBox>(form, "txtInputPath").Text);
+                if (change == "空ファイル") File.WriteAllText(Ui.Get<TextBox>(form, "txtInputPath").Text, "");
 
                 Assert.Equal(error == "" ? new string[0] : new[] { error }, Ui.Go(form, DialogResult.No, change == "スペースキー"));
             }
@@ -248,8 +248,8 @@ namespace dataSplit
 
         public static List<CheckItem> Read(Form1 form, string input, string output)
         {
-            Get<TextBox>(form, "txtInputPash").Text = input;
-            Get<TextBox>(form, "txtOutputPash").Text = output;
+            Get<TextBox>(form, "txtInputPath").Text = input;
+            Get<TextBox>(form, "txtOutputPath").Text = output;
             Call(form, "btnReadFile_Click");
             return Get<List<CheckItem>>(form, "checkItems");
         }
@@ -292,7 +292,7 @@ namespace dataSplit
             {
                 Find<ComboBox>(box, c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 Click(box, "Open");
-            }, () => Call(form, "btnImputPash_Click"));
+            }, () => Call(form, "btnInputPath_Click"));
         }
 
         // GO をマウスで、または space のときスペースキーで押す
