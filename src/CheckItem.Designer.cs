@@ -19,7 +19,7 @@ namespace dataSplit
             this.lbText = new System.Windows.Forms.Label();
             this.rbOutCutFile = new System.Windows.Forms.RadioButton();
             this.rbOutOfFile = new System.Windows.Forms.RadioButton();
-            this.rbConbitions = new System.Windows.Forms.RadioButton();
+            this.rbConditions = new System.Windows.Forms.RadioButton();
             this.panel1 = new System.Windows.Forms.Panel();
             this.cmbPullDown = new System.Windows.Forms.ComboBox();
             this.panel1.SuspendLayout();
@@ -75,25 +75,25 @@ namespace dataSplit
             this.rbOutOfFile.UseVisualStyleBackColor = true;
             this.rbOutOfFile.CheckedChanged += new System.EventHandler(this.rbOutOfFile_CheckedChanged);
             // 
-            // rbConbitions
+            // rbConditions
             // 
-            this.rbConbitions.AutoSize = true;
-            this.rbConbitions.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.rbConbitions.ForeColor = System.Drawing.Color.White;
-            this.rbConbitions.Location = new System.Drawing.Point(341, 3);
-            this.rbConbitions.Margin = new System.Windows.Forms.Padding(2);
-            this.rbConbitions.Name = "rbConbitions";
-            this.rbConbitions.Size = new System.Drawing.Size(58, 20);
-            this.rbConbitions.TabIndex = 4;
-            this.rbConbitions.TabStop = true;
-            this.rbConbitions.Text = "条件";
-            this.rbConbitions.UseVisualStyleBackColor = true;
-            this.rbConbitions.CheckedChanged += new System.EventHandler(this.rbConbitions_CheckedChanged);
+            this.rbConditions.AutoSize = true;
+            this.rbConditions.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.rbConditions.ForeColor = System.Drawing.Color.White;
+            this.rbConditions.Location = new System.Drawing.Point(341, 3);
+            this.rbConditions.Margin = new System.Windows.Forms.Padding(2);
+            this.rbConditions.Name = "rbConditions";
+            this.rbConditions.Size = new System.Drawing.Size(58, 20);
+            this.rbConditions.TabIndex = 4;
+            this.rbConditions.TabStop = true;
+            this.rbConditions.Text = "条件";
+            this.rbConditions.UseVisualStyleBackColor = true;
+            this.rbConditions.CheckedChanged += new System.EventHandler(this.rbConditions_CheckedChanged);
             // 
             // panel1
             // 
             this.panel1.Controls.Add(this.cmbPullDown);
-            this.panel1.Controls.Add(this.rbConbitions);
+            this.panel1.Controls.Add(this.rbConditions);
             this.panel1.Controls.Add(this.rbOutOfFile);
             this.panel1.Controls.Add(this.rbOutCutFile);
             this.panel1.Location = new System.Drawing.Point(113, 3);
@@ -136,7 +136,7 @@ namespace dataSplit
         private System.Windows.Forms.Label lbText;
         private System.Windows.Forms.RadioButton rbOutCutFile;
         private System.Windows.Forms.RadioButton rbOutOfFile;
-        private System.Windows.Forms.RadioButton rbConbitions;
+        private System.Windows.Forms.RadioButton rbConditions;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.ComboBox cmbPullDown;
     }

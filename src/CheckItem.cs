@@ -14,7 +14,7 @@ namespace dataSplit
             lbText.Text = textTitle;
             rbOutCutFile.Font = new Font("メイリオ", 12, FontStyle.Bold);
             rbOutOfFile.Font = new Font("メイリオ", 12, FontStyle.Bold);
-            rbConbitions.Font = new Font("メイリオ", 12, FontStyle.Bold);
+            rbConditions.Font = new Font("メイリオ", 12, FontStyle.Bold);
             lbText.Font = new Font("メイリオ", 10, FontStyle.Bold);
             fm = fm1;
 
@@ -30,10 +30,10 @@ namespace dataSplit
             
         }
 
-        private void rbConbitions_CheckedChanged(object sender, EventArgs e)
+        private void rbConditions_CheckedChanged(object sender, EventArgs e)
         {
 
-            if (rbConbitions.Checked)
+            if (rbConditions.Checked)
             {
                 tbMatch.Enabled = true;
             }
@@ -58,7 +58,7 @@ namespace dataSplit
 
         public bool GetRbMatch()
         {
-            return rbConbitions.Checked;
+            return rbConditions.Checked;
         }
 
         public bool GetRbOutOfFile()

@@ -21,7 +21,7 @@ namespace dataSplit
         private FolderBrowserDialog fbd = new FolderBrowserDialog();
         private OpenFileDialog ofd = new OpenFileDialog();
 
-        private int Nubber;
+        private int Number;
         public Form1()
         {
             InitializeComponent();
@@ -68,7 +68,7 @@ namespace dataSplit
 
             for (int i = 0; i < Value.Length; i++)
             {
-                Nubber = i;
+                Number = i;
                 CheckItem check = new CheckItem(Value[i],this);
                 check.Location = new Point( 20, 125 + i * 30);
                 checkItems.Add(check);
@@ -144,11 +144,11 @@ namespace dataSplit
                 }
             }
             //インデックスを消去ボタンで使うインデックスで変換する
-            List<int> removeInde = new List<int>();
+            List<int> removeIndex = new List<int>();
             for (int i = 0; i < checkItems.Count(); i++)  
             {
-                if (checkItems[i].GetRbOutCutFile()) removeInde.Add(i);
-                else removeInde.Add(-1);
+                if (checkItems[i].GetRbOutCutFile()) removeIndex.Add(i);
+                else removeIndex.Add(-1);
             }
             //ここまで
 
@@ -181,7 +181,7 @@ namespace dataSplit
 
                     string[] data = readData[j].Split(',', '\t');
 
-                    if (!checkMach())
+                    if (!checkMatch())
                     {
                         try
                         {
@@ -298,23 +298,23 @@ namespace dataSplit
 
 
                                     string[] valueInCondition = data[x].Split('\t', ',');
-                                    List<int> machs = new List<int>();
-                                    for (int y = 0; y < checkItems.Count; y++) if(checkItems[y].GetRbMatch())machs.Add(y);
+                                    List<int> matches = new List<int>();
+                                    for (int y = 0; y < checkItems.Count; y++) if(checkItems[y].GetRbMatch())matches.Add(y);
                                     
 
-                                    for(int y = 0; y < machs.Count; y++)
+                                    for(int y = 0; y < matches.Count; y++)
                                     {
-                                        string[] headerInCoditions = checkItems[machs[y]].GetTbText().Split(',', '\t');
+                                        string[] conditionValues = checkItems[matches[y]].GetTbText().Split(',', '\t');
 
-                                        foreach (string headerInCondition in headerInCoditions)
+                                        foreach (string conditionValue in conditionValues)
                                         {
-                                            if (headerInCondition == data[machs[y]].ToString())
+                                            if (conditionValue == data[matches[y]].ToString())
                                             {
                                                 count++;
                                             }
                                         }
                                     }
-                                    if (count == machs.Count)
+                                    if (count == matches.Count)
                                     {
                                         string writeData = "";
 
@@ -322,16 +322,16 @@ namespace dataSplit
                                         {
                                             bool havingIndex = true;
 
-                                            for(int z=0; z < machs.Count();z++)
+                                            for(int z=0; z < matches.Count();z++)
                                             {
-                                                if(machs[z] == y)
+                                                if(matches[z] == y)
                                                 {
                                                     havingIndex = false;
                                                     break;
                                                 }
                                                 
                                             }
-                                            if (removeInde[y] == y) havingIndex = false;
+                                            if (removeIndex[y] == y) havingIndex = false;
 
                                             if (havingIndex) writeData += data[y] + "\t";
                                         }
@@ -498,9 +498,9 @@ namespace dataSplit
                 }
             }
 
-            string[] disColor = value.Distinct().ToArray();
+            string[] distinctValue = value.Distinct().ToArray();
 
-            if (value.Count != disColor.Length)
+            if (value.Count != distinctValue.Length)
             {
                 MessageBox.Show("選択された値に重複が存在します。\n重複を解決してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -545,7 +545,7 @@ namespace dataSplit
             return readData.ToArray();
         }
 
-        private bool checkMach()
+        private bool checkMatch()
         {
             for(int i = 0; i < checkItems.Count(); i++)
             if (checkItems[i].GetRbMatch())return true;
@@ -602,33 +602,33 @@ namespace dataSplit
 
         public int getNumber()
         {
-            return Nubber;
+            return Number;
         }
 
         private string sort(string writeData)
         {
             string[] writeDatas = writeData.Split('\t');
-            List<int> sortNamber= new List<int>();
+            List<int> sortNumber= new List<int>();
 
             for(int i = 0; i < checkItems.Count; i++)
             {
                 if(checkItems[i].GetRbOutOfFile())
                 {
-                    sortNamber.Add(Convert.ToInt16(checkItems[i].GetCmbText()));
+                    sortNumber.Add(Convert.ToInt16(checkItems[i].GetCmbText()));
                 }
             }
 
-            List<int> hikaku = new List<int>(sortNamber);
+            List<int> hikaku = new List<int>(sortNumber);
 
             string result = "";
 
-            sortNamber.Sort();
+            sortNumber.Sort();
 
-            for(int i = 0; i < sortNamber.Count; i++)
+            for(int i = 0; i < sortNumber.Count; i++)
             {
-                for(int j = 0; j < sortNamber.Count; j++)
+                for(int j = 0; j < sortNumber.Count; j++)
                 {
-                    if (sortNamber[i] == hikaku[j])
+                    if (sortNumber[i] == hikaku[j])
                     {
                         result += writeDatas[j] + "\t";
                         break;

@@ -274,7 +274,7 @@ namespace dataSplit
             }
             else if (how.StartsWith("条件:"))
             {
-                Get<RadioButton>(row, "rbConbitions").PerformClick();
+                Get<RadioButton>(row, "rbConditions").PerformClick();
                 Get<TextBox>(row, "tbMatch").Text = how.Substring(3);
             }
             else
