@@ -63,8 +63,7 @@ namespace dataSplit
 
             readButton = true;
 
-            string Data = readData[0];
-            string[] Value = Data.Split(',', '\t');
+            string[] Value = readData[0].Split(',', '\t');
 
             for (int i = 0; i < Value.Length; i++)
             {
@@ -171,9 +170,7 @@ namespace dataSplit
                 for (int j = 1; j < readData.Length; j++)//ヘッダー部分を除いているので1
                 {
 
-                    string s = readData[j];
-
-                    string[] value = s.Split(',', '\t');
+                    string[] value = readData[j].Split(',', '\t');
 
                     string fileName = "";
 
@@ -297,7 +294,6 @@ namespace dataSplit
                                     int count = 0;
 
 
-                                    string[] valueInCondition = data[x].Split('\t', ',');
                                     List<int> matches = new List<int>();
                                     for (int y = 0; y < checkItems.Count; y++) if(checkItems[y].GetRbMatch())matches.Add(y);
                                     
@@ -308,7 +304,7 @@ namespace dataSplit
 
                                         foreach (string conditionValue in conditionValues)
                                         {
-                                            if (conditionValue == data[matches[y]].ToString())
+                                            if (conditionValue == data[matches[y]])
                                             {
                                                 count++;
                                             }
