@@ -12,7 +12,7 @@ using Xunit;
 
 namespace dataSplit
 {
-    // ../shared/JOBS.md の各ジョブ。Form1 を操作するのはユーザーと同じ順番
+    // dataSplit でできる各ジョブ。Form1 を操作するのはユーザーと同じ順番
     public class JobTests
     {
         public const string Data = "Name,City,Age,Score\nAlice,Tokyo,30,80\nBob,New York,25,90\nCarol Ann,Tokyo,35,70\n";
