@@ -56,7 +56,7 @@ namespace dataSplit
             }
 
             string[] readData = readFile();
-            if (readData.Length == 0 || readData[0] == "error")
+            if (readData[0] == "error")
             {
                 return;
             }
@@ -153,7 +153,7 @@ namespace dataSplit
 
 
             string[] readData = readFile();
-            if (readData.Length == 0 || readData[0] == "error")
+            if (readData[0] == "error")
             {
                 Cursor = Cursors.Default;
                 btnGo.Text = "GO!";
@@ -535,6 +535,11 @@ namespace dataSplit
             catch(IOException)
             {
                 MessageBox.Show("指定されたファイルはどこかで開かれているようです。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return error;
+            }
+
+            if (readData.Count == 0)//空のファイルにはヘッダーがない
+            {
                 return error;
             }
 
